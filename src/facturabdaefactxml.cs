@@ -1758,18 +1758,18 @@ namespace GeneXus.Programs {
       {
          cursorDefinitions();
          return new Cursor[] {
-          new UpdateCursor(def[0])
-         ,new UpdateCursor(def[1])
-         ,new UpdateCursor(def[2])
-         ,new UpdateCursor(def[3])
-         ,new UpdateCursor(def[4])
-         ,new UpdateCursor(def[5])
-         ,new UpdateCursor(def[6])
-         ,new UpdateCursor(def[7])
-         ,new UpdateCursor(def[8])
-         ,new UpdateCursor(def[9])
-         ,new UpdateCursor(def[10])
-         ,new UpdateCursor(def[11])
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new ForEachCursor(def[4])
+         ,new ForEachCursor(def[5])
+         ,new ForEachCursor(def[6])
+         ,new ForEachCursor(def[7])
+         ,new ForEachCursor(def[8])
+         ,new ForEachCursor(def[9])
+         ,new ForEachCursor(def[10])
+         ,new ForEachCursor(def[11])
        };
     }
     /// <summary>
@@ -1999,12 +1999,14 @@ namespace GeneXus.Programs {
                 ((bool[]) buf[86])[0] = rslt.wasNull(45);
                 ((decimal[]) buf[87])[0] = rslt.getDecimal(46);
                 ((bool[]) buf[88])[0] = rslt.wasNull(46);
-                ((short[]) buf[89])[0] = rslt.getShort(47);
+                ((decimal[]) buf[89])[0] = rslt.getDecimal(47);
                 ((bool[]) buf[90])[0] = rslt.wasNull(47);
-                ((decimal[]) buf[91])[0] = rslt.getDecimal(48);
+                ((short[]) buf[91])[0] = rslt.getShort(48);
                 ((bool[]) buf[92])[0] = rslt.wasNull(48);
                 ((decimal[]) buf[93])[0] = rslt.getDecimal(49);
                 ((bool[]) buf[94])[0] = rslt.wasNull(49);
+                ((decimal[]) buf[95])[0] = rslt.getDecimal(50);
+                ((bool[]) buf[96])[0] = rslt.wasNull(50);
                 return;
              // Phone row. The phone is read as twelve characters with no null flag.
              case 1 :

@@ -1113,8 +1113,7 @@ namespace GeneXus.Programs {
                 ((string[]) buf[4])[0] = rslt.getString(5, 35);
                 ((bool[]) buf[5])[0] = rslt.wasNull(5);
                 ((string[]) buf[6])[0] = rslt.getString(6, 2);
-                ((bool[]) buf[7])[0] = rslt.wasNull(6);
-                ((short[]) buf[8])[0] = rslt.getShort(7);
+                ((short[]) buf[7])[0] = rslt.getShort(7);
                 return;
              // Subtotal rows. Their buffer layout matches the P00116 group in initialize.
              case 4 :

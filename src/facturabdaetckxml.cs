@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
 		void executePrivate( )
 		{
 			/* Using cursor P000Z2 */
-			pr_default.execute(0, new Object[] {AV27EmpresaId, AV28FEFechaAlta, AV9FECabId});
+			pr_default.execute(0, new Object[] {AV9FECabId, AV27EmpresaId, AV28FEFechaAlta});
 			// Status 101 from the data store means there are no more rows. When no header matches,
 			// the loop body never runs and the caller gets back the empty document created before
 			// executePrivate was called.

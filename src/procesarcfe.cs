@@ -485,10 +485,10 @@ namespace GeneXus.Programs {
                   else
                   {
                      // When validation or signing fails after a range number was taken,
-                     // prcanularcae is called with the company, type, series and stored range
-                     // start. The document is then marked "ER" with the validation message
-                     // prefixed.
-                     new GeneXus.Programs.prcanularcae(context ).execute(  A1EmpresaId,  AV30FEIDDocTipoCFE,  AV19FEIDDocSerie,  A105FECAEDnro,  A7FEIDDocFchEmis) ;
+                     // prcanularcae is called with the company, type, series and the number
+                     // taken, which is voided. The document is then marked "ER" with the
+                     // validation message prefixed.
+                     new GeneXus.Programs.prcanularcae(context ).execute(  A1EmpresaId,  AV30FEIDDocTipoCFE,  AV19FEIDDocSerie,  AV21FEIDDocNro,  A7FEIDDocFchEmis) ;
                      A154FEError = AV35FEError;
                      n154FEError = false;
                      // The signing timestamp and summary date are written as NULL for a failed
