@@ -223,21 +223,11 @@ namespace GeneXus.Programs {
       [GxXml("FchVenc")] public string gxTpr_Fchvenc { get => Get<string>(); set => Set(value); }
    }
 
-   public class Sdtcfe_dgi_gub_uyIdDoc_Fact : GxUserType
+   public class Sdtcfe_dgi_gub_uyIdDoc_Fact : Sdtcfe_dgi_gub_uyIdDoc_Tck
    {
       public Sdtcfe_dgi_gub_uyIdDoc_Fact( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("TipoCFE")] public short gxTpr_Tipocfe { get => Get<short>(); set => Set(value); }
-      [GxXml("Serie")] public string gxTpr_Serie { get => Get<string>(); set => Set(value); }
-      [GxXml("Nro")] public int gxTpr_Nro { get => Get<int>(); set => Set(value); }
-      [GxXml("FchEmis")] public string gxTpr_Fchemis { get => Get<string>(); set => Set(value); }
-      [GxXml("PeriodoDesde")] public string gxTpr_Periododesde { get => Get<string>(); set => Set(value); }
-      [GxXml("PeriodoHasta")] public string gxTpr_Periodohasta { get => Get<string>(); set => Set(value); }
-      [GxXml("MntBruto")] public short gxTpr_Mntbruto { get => Get<short>(); set => Set(value); }
-      [GxXml("FmaPago")] public short gxTpr_Fmapago { get => Get<short>(); set => Set(value); }
-      [GxXml("FchVenc")] public string gxTpr_Fchvenc { get => Get<string>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uyIdDoc_Rem : GxUserType
@@ -301,21 +291,11 @@ namespace GeneXus.Programs {
       [GxXml("InfoAdicional")] public string gxTpr_Infoadicional { get => Get<string>(); set => Set(value); }
    }
 
-   public class Sdtcfe_dgi_gub_uyReceptor_Fact : GxUserType
+   public class Sdtcfe_dgi_gub_uyReceptor_Fact : Sdtcfe_dgi_gub_uyReceptor_Tck
    {
       public Sdtcfe_dgi_gub_uyReceptor_Fact( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("TipoDocRecep")] public short gxTpr_Tipodocrecep { get => Get<short>(); set => Set(value); }
-      [GxXml("CodPaisRecep")] public string gxTpr_Codpaisrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DocRecep")] public string gxTpr_Docrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("RznSocRecep")] public string gxTpr_Rznsocrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DirRecep")] public string gxTpr_Dirrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("CiudadRecep")] public string gxTpr_Ciudadrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DeptoRecep")] public string gxTpr_Deptorecep { get => Get<string>(); set => Set(value); }
-      [GxXml("CP")] public int gxTpr_Cp { get => Get<int>(); set => Set(value); }
-      [GxXml("InfoAdicional")] public string gxTpr_Infoadicional { get => Get<string>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uyReceptor_Rem : GxUserType
@@ -334,21 +314,11 @@ namespace GeneXus.Programs {
       [GxXml("CP")] public int gxTpr_Cp { get => Get<int>(); set => Set(value); }
    }
 
-   public class Sdtcfe_dgi_gub_uyReceptor_Resg : GxUserType
+   public class Sdtcfe_dgi_gub_uyReceptor_Resg : Sdtcfe_dgi_gub_uyReceptor_Tck
    {
       public Sdtcfe_dgi_gub_uyReceptor_Resg( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("TipoDocRecep")] public short gxTpr_Tipodocrecep { get => Get<short>(); set => Set(value); }
-      [GxXml("CodPaisRecep")] public string gxTpr_Codpaisrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DocRecep")] public string gxTpr_Docrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("RznSocRecep")] public string gxTpr_Rznsocrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DirRecep")] public string gxTpr_Dirrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("CiudadRecep")] public string gxTpr_Ciudadrecep { get => Get<string>(); set => Set(value); }
-      [GxXml("DeptoRecep")] public string gxTpr_Deptorecep { get => Get<string>(); set => Set(value); }
-      [GxXml("CP")] public int gxTpr_Cp { get => Get<int>(); set => Set(value); }
-      [GxXml("InfoAdicional")] public string gxTpr_Infoadicional { get => Get<string>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uyTotales : GxUserType
@@ -402,14 +372,11 @@ namespace GeneXus.Programs {
       [GxXml("RetencPercep")] public GXBaseCollection<Sdtcfe_dgi_gub_uyTotales_Resg_RetencPercep> gxTpr_Retencperceps => Obj<GXBaseCollection<Sdtcfe_dgi_gub_uyTotales_Resg_RetencPercep>>();
    }
 
-   public class Sdtcfe_dgi_gub_uyTotales_Resg_RetencPercep : GxUserType
+   public class Sdtcfe_dgi_gub_uyTotales_Resg_RetencPercep : Sdtcfe_dgi_gub_uyTotales_RetencPercep
    {
       public Sdtcfe_dgi_gub_uyTotales_Resg_RetencPercep( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("CodRet")] public string gxTpr_Codret { get => Get<string>(); set => Set(value); }
-      [GxXml("ValRetPerc")] public decimal gxTpr_Valretperc { get => Get<decimal>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uyItem_Det_Fact : GxUserType
@@ -494,14 +461,11 @@ namespace GeneXus.Programs {
       [GxXml("UniMed")] public string gxTpr_Unimed { get => Get<string>(); set => Set(value); }
    }
 
-   public class Sdtcfe_dgi_gub_uyItem_Rem_CodItem : GxUserType
+   public class Sdtcfe_dgi_gub_uyItem_Rem_CodItem : Sdtcfe_dgi_gub_uyItem_Det_Fact_CodItem
    {
       public Sdtcfe_dgi_gub_uyItem_Rem_CodItem( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("TpoCod")] public string gxTpr_Tpocod { get => Get<string>(); set => Set(value); }
-      [GxXml("Cod")] public string gxTpr_Cod { get => Get<string>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uyItem_Resg : GxUserType
@@ -515,16 +479,11 @@ namespace GeneXus.Programs {
       [GxXml("RetencPercep")] public GXBaseCollection<Sdtcfe_dgi_gub_uyRetPerc_Resg> gxTpr_Retencperceps => Obj<GXBaseCollection<Sdtcfe_dgi_gub_uyRetPerc_Resg>>();
    }
 
-   public class Sdtcfe_dgi_gub_uyRetPerc_Resg : GxUserType
+   public class Sdtcfe_dgi_gub_uyRetPerc_Resg : Sdtcfe_dgi_gub_uyRetPerc
    {
       public Sdtcfe_dgi_gub_uyRetPerc_Resg( IGxContext context ) : base(context)
       {
       }
-
-      [GxXml("CodRet")] public string gxTpr_Codret { get => Get<string>(); set => Set(value); }
-      [GxXml("Tasa")] public decimal gxTpr_Tasa { get => Get<decimal>(); set => Set(value); }
-      [GxXml("MntSujetoaRet")] public decimal gxTpr_Mntsujetoaret { get => Get<decimal>(); set => Set(value); }
-      [GxXml("ValRetPerc")] public decimal gxTpr_Valretperc { get => Get<decimal>(); set => Set(value); }
    }
 
    public class Sdtcfe_dgi_gub_uySubTotInfo : GxUserType

@@ -36,10 +36,11 @@ namespace CFE.Tests
       [Fact]
       public void TheAnswersSetEachCfesStateTheSummaryDayAndTheReasons( )
       {
+         cfe.Sql("INSERT INTO FacturaElectronicaMotivoDeRech VALUES (1, '2026-12-01 10:00:00', 2, 'E01', 'previa');");
          cfe.Run("consultarsobrespendientes");
          Assert.Equal(0, cfe.ExitCode);
          Assert.Equal("1|AE|1\n2|BE|0\n3|FS|0\n11|CE|0\n12|FS|0", cfe.Sql("SELECT FECabId, FECabEstadoFactura, FECabAptaResumen FROM FEFactura WHERE SobreId IS NOT NULL ORDER BY FECabId"));
-         Assert.Equal("2|E01|Firma invalida\n2|E05|Fecha fuera de plazo", cfe.Sql("SELECT FECabId, FERechazoMotivo, FERechazoGlosa FROM FacturaElectronicaMotivoDeRech ORDER BY FERechazoMotivo"));
+         Assert.Equal("2|E01|previa\n2|E05|Fecha fuera de plazo", cfe.Sql("SELECT FECabId, FERechazoMotivo, FERechazoGlosa FROM FacturaElectronicaMotivoDeRech ORDER BY FERechazoMotivo"));
          Assert.Equal("1", cfe.Sql("SELECT ResumenPendienteGenerar FROM ResumenPendiente"));
          Assert.Equal("1\n1\n0\n1", cfe.Sql("SELECT SobreConsultaRealizada FROM Sobre ORDER BY SobreId"));
          Assert.Contains("<NroCFE>2</NroCFE><Estado>BE</Estado>", cfe.Sql("SELECT SobreConsultaRespuestaDGI FROM Sobre WHERE SobreId = 1"));

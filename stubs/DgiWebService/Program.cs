@@ -29,177 +29,78 @@ namespace DgiWebService
 
       public static int Main( string[] args )
       {
-         HttpListener listener = new HttpListener();
-         try
+         if ( args.Length != 3 )
          {
-            int port;
-            if ( args.Length != 3 || ! int.TryParse(args[0], out port) || port < 1 || port > 65535 )
-            {
-               Console.Error.WriteLine("usage: mono DgiWebService.exe PORT DATAFILE CERTNAME");
-               return 2;
-            }
-            ReadData(args[1]);
-            certificate = FindCertificate(args[2]);
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            Console.WriteLine("listening on http://127.0.0.1:" + port + "/");
-            Console.Out.Flush();
+            Console.Error.WriteLine("usage: mono DgiWebService.exe PORT DATAFILE CERTNAME");
+            return 2;
          }
-         catch ( Exception e )
+         foreach ( string line in File.ReadAllLines(args[1]) )
          {
-            Console.Error.WriteLine("DgiWebService: " + e.Message);
-            return 1;
+            if ( line.Trim().Length > 0 && ! line.StartsWith("#") )
+            {
+               data.Add(line.Split(new[] { '|' }, 7));
+            }
          }
-         while ( true )
-         {
-            HttpListenerContext context;
-            try
-            {
-               context = listener.GetContext();
-            }
-            catch ( HttpListenerException e )
-            {
-               Console.Error.WriteLine("DgiWebService: " + e.Message);
-               continue;
-            }
-            Serve(context);
-         }
-      }
-
-      private static void ReadData( string path )
-      {
-         foreach ( string raw in File.ReadAllLines(path) )
-         {
-            string line = raw.Trim();
-            if ( line.Length == 0 || line.StartsWith("#") )
-            {
-               continue;
-            }
-            string[] fields = line.Split(new[] { '|' }, 7);
-            if ( fields.Length < 6 )
-            {
-               throw new FormatException("linea de datos con menos de 6 campos: " + raw);
-            }
-            data.Add(fields);
-         }
-      }
-
-      private static X509Certificate2 FindCertificate( string name )
-      {
          X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
          store.Open(OpenFlags.ReadOnly);
-         try
+         certificate = store.Certificates.Find(X509FindType.FindBySubjectName, args[2], false)[0];
+         store.Close();
+         HttpListener listener = new HttpListener();
+         listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+         listener.Start();
+         Console.WriteLine("listening on http://127.0.0.1:" + args[0] + "/");
+         Console.Out.Flush();
+         while ( true )
          {
-            X509Certificate2Collection found = store.Certificates.Find(X509FindType.FindBySubjectName, name, false);
-            if ( found.Count == 0 || ! found[0].HasPrivateKey )
-            {
-               throw new InvalidOperationException("no hay certificado con clave privada para " + name + " en LocalMachine/My");
-            }
-            return found[0];
-         }
-         finally
-         {
-            store.Close();
+            Serve(listener.GetContext());
          }
       }
 
       private static void Serve( HttpListenerContext context )
       {
-         int status = 200;
          XmlDocument reply;
          try
          {
             reply = Answer(context.Request);
          }
-         catch ( ClientFault e )
-         {
-            status = 500;
-            reply = Fault("soap:Client", e.Message);
-         }
          catch ( Exception e )
          {
-            status = 500;
-            reply = Fault("soap:Server", "Error interno: " + e.Message);
+            context.Response.StatusCode = 500;
+            reply = Fault(e.Message);
          }
-         try
+         context.Response.ContentType = "text/xml; charset=utf-8";
+         using ( XmlWriter w = XmlWriter.Create(context.Response.OutputStream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }) )
          {
-            MemoryStream buffer = new MemoryStream();
-            using ( XmlWriter w = XmlWriter.Create(buffer, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }) )
-            {
-               reply.Save(w);
-            }
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "text/xml; charset=utf-8";
-            context.Response.ContentLength64 = buffer.Length;
-            context.Response.OutputStream.Write(buffer.GetBuffer(), 0, (int)buffer.Length);
-            context.Response.Close();
+            reply.Save(w);
          }
-         catch ( Exception e )
-         {
-            Console.Error.WriteLine("DgiWebService: no se pudo responder: " + e.Message);
-            context.Response.Abort();
-         }
+         context.Response.Close();
       }
 
+      /// <summary>Checks the request's signature and operation, and answers with the signed ACK of its envelope.</summary>
       private static XmlDocument Answer( HttpListenerRequest request )
       {
-         if ( request.HttpMethod != "POST" )
-         {
-            throw new ClientFault("Solo se atienden pedidos POST");
-         }
          XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
-         try
-         {
-            doc.Load(XmlReader.Create(request.InputStream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
-         }
-         catch ( XmlException e )
-         {
-            throw new ClientFault("El pedido no es XML: " + e.Message);
-         }
+         doc.Load(request.InputStream);
          XmlElement signature = (XmlElement)doc.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0];
          if ( signature == null )
          {
-            throw new ClientFault("El pedido no esta firmado");
+            throw new InvalidOperationException("El pedido no esta firmado");
          }
-         bool valid;
-         try
+         SignedXml signed = new SignedXml(doc);
+         signed.LoadXml(signature);
+         if ( ! signed.CheckSignature() )
          {
-            SignedXml signed = new SignedXml(doc);
-            signed.LoadXml(signature);
-            valid = signed.CheckSignature();
+            throw new InvalidOperationException("La firma del pedido no es valida");
          }
-         catch ( Exception e )
+         XmlElement xmlData = (XmlElement)doc.GetElementsByTagName("xmlData", Dgi)[0];
+         if ( doc.GetElementsByTagName(Operation, Dgi).Count == 0 || xmlData == null )
          {
-            throw new ClientFault("La firma del pedido no es valida: " + e.Message);
+            throw new InvalidOperationException("El Body del sobre SOAP no es " + Operation);
          }
-         if ( ! valid )
-         {
-            throw new ClientFault("La firma del pedido no es valida");
-         }
-         XmlElement root = doc.DocumentElement;
-         XmlElement body = root.LocalName == "Envelope" && root.NamespaceURI == Soap ? Child(root, "Body", Soap) : null;
-         XmlElement operation = body == null ? null : Child(body, null, null);
-         if ( operation == null || operation.LocalName != Operation || operation.NamespaceURI != Dgi )
-         {
-            throw new ClientFault("El Body del sobre SOAP no es " + Operation);
-         }
-         string idReceptor = null;
-         string token = null;
-         XmlElement xmlData = Child(Child(operation, "Datain", Dgi), "xmlData", Dgi);
-         if ( xmlData != null && xmlData.InnerText.Trim().Length > 0 )
-         {
-            XmlDocument consulta = new XmlDocument();
-            try
-            {
-               consulta.Load(XmlReader.Create(new StringReader(xmlData.InnerText), new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
-            }
-            catch ( XmlException e )
-            {
-               throw new ClientFault("xmlData no es XML: " + e.Message);
-            }
-            idReceptor = Child(consulta.DocumentElement, "IdReceptor", Cfe)?.InnerText.Trim();
-            token = Child(consulta.DocumentElement, "Token", Cfe)?.InnerText.Trim();
-         }
+         XmlDocument consulta = new XmlDocument();
+         consulta.LoadXml(xmlData.InnerText);
+         string idReceptor = consulta.GetElementsByTagName("IdReceptor", Cfe)[0]?.InnerText.Trim();
+         string token = consulta.GetElementsByTagName("Token", Cfe)[0]?.InnerText.Trim();
          return SignedReply(Ack(idReceptor, token));
       }
 
@@ -257,39 +158,14 @@ namespace DgiWebService
          return doc;
       }
 
-      private static XmlDocument Fault( string code , string reason )
+      private static XmlDocument Fault( string reason )
       {
          XmlDocument doc = new XmlDocument();
          XmlElement envelope = (XmlElement)doc.AppendChild(doc.CreateElement("soap", "Envelope", Soap));
          XmlElement fault = (XmlElement)envelope.AppendChild(doc.CreateElement("soap", "Body", Soap)).AppendChild(doc.CreateElement("soap", "Fault", Soap));
-         fault.AppendChild(doc.CreateElement("faultcode")).InnerText = code;
+         fault.AppendChild(doc.CreateElement("faultcode")).InnerText = "soap:Client";
          fault.AppendChild(doc.CreateElement("faultstring")).InnerText = reason;
          return doc;
-      }
-
-      /// <summary>The first child element with that name and namespace (any, if name is null), or null.</summary>
-      private static XmlElement Child( XmlElement parent , string name , string ns )
-      {
-         if ( parent == null )
-         {
-            return null;
-         }
-         foreach ( XmlNode node in parent.ChildNodes )
-         {
-            if ( node is XmlElement e && ( name == null || e.LocalName == name && e.NamespaceURI == ns ) )
-            {
-               return e;
-            }
-         }
-         return null;
-      }
-
-      /// <summary>A request that the service rejects; answered with a soap:Client fault.</summary>
-      private class ClientFault : Exception
-      {
-         public ClientFault( string message ) : base(message)
-         {
-         }
       }
    }
 }
