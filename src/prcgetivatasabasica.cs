@@ -6,14 +6,21 @@ using GeneXus.Utils;
 namespace GeneXus.Programs {
    /// <summary>
    /// Gives the basic VAT rate (IVATasa of kind "BAS") in force on the date given; 0 when none.
+   /// The minimum rate is read the same way, with kind "MIN".
    /// </summary>
    public class prcgetivatasabasica : GXProcedure
    {
-      public prcgetivatasabasica( IGxContext context )
+      public prcgetivatasabasica( IGxContext context ) : this(context, "BAS")
+      {
+      }
+
+      protected prcgetivatasabasica( IGxContext context ,
+                                     string aP0_IVATasaTipo )
       {
          this.context = context;
          IsMain = false;
          dsDefault = context.GetDataStore("Default");
+         AV10IVATasaTipo = aP0_IVATasaTipo;
       }
 
       public void execute( DateTime aP0_Fecha ,
@@ -29,7 +36,7 @@ namespace GeneXus.Programs {
       private void executePrivate( )
       {
          /* Using cursor P00DA2 */
-         pr_default.execute(0, new Object[] {"BAS", AV8Fecha});
+         pr_default.execute(0, new Object[] {AV10IVATasaTipo, AV8Fecha});
          if ( pr_default.getStatus(0) != 101 )
          {
             AV9Tasa = P00DA2_A309IVATasaValor[0];
@@ -50,6 +57,7 @@ namespace GeneXus.Programs {
       }
 
       private decimal AV9Tasa ;
+      private string AV10IVATasaTipo ;
       private DateTime AV8Fecha ;
       private decimal[] P00DA2_A309IVATasaValor ;
       private IGxDataStore dsDefault ;
