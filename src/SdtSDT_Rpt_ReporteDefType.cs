@@ -76,7 +76,7 @@ namespace GeneXus.Programs {
       [GxXml("CantDocsAnulados")] public long gxTpr_Cantdocsanulados { get => Get<long>(); set => Set(value); }
       [GxXml("CantDocsEmi")] public long gxTpr_Cantdocsemi { get => Get<long>(); set => Set(value); }
       [GxXml("CantCFCEmi")] public long gxTpr_Cantcfcemi { get => Get<long>(); set => Set(value); }
-      [GxXml("RngDocsAnulados")] public SdtSDT_Rpt_RsmnData_RngDocsAnulados gxTpr_Rngdocsanulados => Obj<SdtSDT_Rpt_RsmnData_RngDocsAnulados>();
+      [GxXml("RngDocsUtil")] public SdtSDT_Rpt_RsmnData_RngDocsUtil gxTpr_Rngdocsutil => Obj<SdtSDT_Rpt_RsmnData_RngDocsUtil>();
    }
 
    public class SdtSDT_Rpt_RsmnData_Montos : GxUserType
@@ -88,13 +88,13 @@ namespace GeneXus.Programs {
       [GxXml("Mnts_FyT_Item")] public GXBaseCollection<SdtSDT_Rpt_Montos> gxTpr_Montos => Obj<GXBaseCollection<SdtSDT_Rpt_Montos>>();
    }
 
-   public class SdtSDT_Rpt_RsmnData_RngDocsAnulados : GxUserType
+   public class SdtSDT_Rpt_RsmnData_RngDocsUtil : GxUserType
    {
-      public SdtSDT_Rpt_RsmnData_RngDocsAnulados( IGxContext context ) : base(context)
+      public SdtSDT_Rpt_RsmnData_RngDocsUtil( IGxContext context ) : base(context)
       {
       }
 
-      [GxXml("RDA_Item")] public GXBaseCollection<SdtSDT_Rpt_RD> gxTpr_Rngdocsanulados => Obj<GXBaseCollection<SdtSDT_Rpt_RD>>();
+      [GxXml("RDU_Item")] public GXBaseCollection<SdtSDT_Rpt_RD> gxTpr_Rngdocsutil => Obj<GXBaseCollection<SdtSDT_Rpt_RD>>();
    }
 
    public class SdtSDT_Rpt_Montos : GxUserType

@@ -179,14 +179,15 @@ namespace GeneXus.Programs {
 					GXt_SdtWS_eFacturaData2 = AV16WS_eFacturaDataResult;
 					new calldgiwebservice(context ).execute(  3,  AV9WS_eFacturaData,  AV20CertName,  AV21CNCertName, out  GXt_SdtWS_eFacturaData2) ;
 					AV16WS_eFacturaDataResult = GXt_SdtWS_eFacturaData2;
+					A211SobreConsultaRespuestaDGI = AV16WS_eFacturaDataResult.gxTpr_Xmldata;
 				}
 				catch ( Exception e )
 				{
 					AV10errormsg = e.ToString();
 					AV10errormsg = "Respuesta invocar WS : " + AV9WS_eFacturaData.gxTpr_Xmldata + StringUtil.NewLine( ) + AV10errormsg;
 					A211SobreConsultaRespuestaDGI = AV10errormsg;
+					AV16WS_eFacturaDataResult = new SdtWS_eFacturaData(context);
 				}
-				A211SobreConsultaRespuestaDGI = AV16WS_eFacturaDataResult.gxTpr_Xmldata;
 				try
 				{
 					AV11ACKCFE.FromXml(AV16WS_eFacturaDataResult.gxTpr_Xmldata, "");
@@ -421,7 +422,7 @@ namespace GeneXus.Programs {
 			// buffers because they write rather than read.
 			pr_default = new DataStoreProvider(context, new consultarsobrespendientes__default(), new Object[][] {
 				new Object[] {
-				P000B2_A210SobreEstado, P000B2_A199SobreConsultaFechaHora, P000B2_A200SobreConsultaRealizada, P000B2_A157SobreId, P000B2_A1EmpresaId, P000B2_A197SobreIdReceptor, P000B2_A198SobreConsultaParm, P000B2_A211SobreConsultaRespuestaDGI
+				P000B2_A210SobreEstado, P000B2_A199SobreConsultaFechaHora, P000B2_A200SobreConsultaRealizada, P000B2_A157SobreId, P000B2_n157SobreId, P000B2_A1EmpresaId, P000B2_A197SobreIdReceptor, P000B2_A198SobreConsultaParm, P000B2_A211SobreConsultaRespuestaDGI
 				}
 				, new Object[] {
 				}

@@ -91,10 +91,11 @@ namespace GeneXus.Programs {
 					((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
 					((bool[]) buf[2])[0] = rslt.getBool(3);
 					((long[]) buf[3])[0] = rslt.getLong(4);
-					((long[]) buf[4])[0] = rslt.getLong(5);
-					((long[]) buf[5])[0] = rslt.getLong(6);
-					((string[]) buf[6])[0] = rslt.getVarchar(7);
-					((string[]) buf[7])[0] = rslt.getLongVarchar(8);
+					((bool[]) buf[4])[0] = rslt.wasNull(4);
+					((long[]) buf[5])[0] = rslt.getLong(5);
+					((long[]) buf[6])[0] = rslt.getLong(6);
+					((string[]) buf[7])[0] = rslt.getVarchar(7);
+					((string[]) buf[8])[0] = rslt.getLongVarchar(8);
 					return;
 				case 2 :
 					((DateTime[]) buf[0])[0] = rslt.getGXDate(1);

@@ -420,15 +420,15 @@ namespace GeneXus.Programs {
 			AV29SDT_Rpt_RD.gxTpr_Nrohasta = AV45RDUNroHasta;
 			if ( ( AV8CAETCFE == 101 ) || ( AV8CAETCFE == 102 ) || ( AV8CAETCFE == 103 ) || ( AV8CAETCFE == 111 ) || ( AV8CAETCFE == 112 ) || ( AV8CAETCFE == 113 ) )
 			{
-				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Rngdocsanulados.gxTpr_Rngdocsanulados.Add(AV29SDT_Rpt_RD, 0);
+				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Rngdocsutil.gxTpr_Rngdocsutil.Add(AV29SDT_Rpt_RD, 0);
 			}
 			else if ( AV8CAETCFE == 181 )
 			{
-				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Rngdocsanulados.gxTpr_Rngdocsanulados.Add(AV29SDT_Rpt_RD, 0);
+				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Rngdocsutil.gxTpr_Rngdocsutil.Add(AV29SDT_Rpt_RD, 0);
 			}
 			else if ( AV8CAETCFE == 182 )
 			{
-				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Rngdocsanulados.gxTpr_Rngdocsanulados.Add(AV29SDT_Rpt_RD, 0);
+				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Rngdocsutil.gxTpr_Rngdocsutil.Add(AV29SDT_Rpt_RD, 0);
 			}
 		}
 

@@ -103,8 +103,9 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Worker entry for executeSubmit. The exception is logged to the event log before it is
-      /// rethrown, since nothing waits on the queued item.
+      /// Worker entry for executeSubmit. The exception is logged to the event log and not
+      /// rethrown: nothing waits on the queued item, and an exception left on a pool thread ends
+      /// the process.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -115,7 +116,6 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("Design", e);
-            throw;
          }
       }
 
@@ -498,7 +498,7 @@ namespace GeneXus.Programs {
                      n102FECabTmstFirma = true;
                      A103FECabEstadoFactura = "ER";
                      n103FECabEstadoFactura = false;
-                     A154FEError = "no cumple Formato de la DGI : " + StringUtil.Trim( A154FEError);
+                     A154FEError = StringUtil.Substring( "no cumple Formato de la DGI : " + StringUtil.Trim( A154FEError), 1, 300);
                      n154FEError = false;
                      A104FECabFechaResumen = DateTime.MinValue;
                      n104FECabFechaResumen = false;
@@ -528,7 +528,7 @@ namespace GeneXus.Programs {
                // The addenda copy wraps the signed XML and the receipt's addenda text. For
                // example, signed "<CFE>…</CFE>" with addenda "X" gives
                // "<CFE_Adenda><CFE>…</CFE><Adenda>X</Adenda></CFE_Adenda>".
-               A209FEXMLFirmadoSinSobreAdenda = (string)("<CFE_Adenda>" + A156FEXMLFirmadoSinSobre+"<Adenda>"+A179FEAdenda+"</Adenda></CFE_Adenda>");
+               A209FEXMLFirmadoSinSobreAdenda = (string)("<CFE_Adenda>" + A156FEXMLFirmadoSinSobre+"<Adenda>"+System.Security.SecurityElement.Escape( A179FEAdenda)+"</Adenda></CFE_Adenda>");
                n209FEXMLFirmadoSinSobreAdenda = false;
             }
             else
@@ -586,8 +586,8 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             AV28XMLFirmado = "";
-            AV35FEError = e.ToString();
-            AV35FEError = "CFE DE Entrada : " + AV38Xml + " Error: " + AV35FEError;
+            AV35FEError = e.Message;
+            AV35FEError = "Error: " + AV35FEError + " CFE DE Entrada : " + AV38Xml;
             AV40error = true;
          }
       }

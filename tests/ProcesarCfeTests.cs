@@ -22,9 +22,10 @@ namespace CFE.Tests
          Assert.True(Cfe.Firmado(firmado, "CFE Empresa Prueba"));
          Assert.Equal("<CFE_Adenda>" + firmado + "<Adenda>Gracias por su compra</Adenda></CFE_Adenda>", cfe.Sql("SELECT FEXMLFirmadoSinSobreAdenda FROM FEFactura"));
 
-         cfe.Copy(1, 2, "FEIDDocSerie = NULL, FEIDDocNro = NULL");
+         cfe.Copy(1, 2, "FEIDDocSerie = NULL, FEIDDocNro = NULL, FEAdenda = 'Cambios & devoluciones <30 dias>'");
          Assert.Equal("AE", cfe.Run("procesarcfe", "1", "2026-12-01T10:00:00", "2"));
          Assert.Equal("AE|1|0|A|2|1|" + Cfe.Hoy, cfe.Sql(Columnas + "2"));
+         Assert.Equal("Cambios & devoluciones <30 dias>", System.Xml.Linq.XElement.Parse(cfe.Sql("SELECT FEXMLFirmadoSinSobreAdenda FROM FEFactura WHERE FECabId = 2")).Element("Adenda").Value);
       }
 
       [Fact]
@@ -80,8 +81,8 @@ namespace CFE.Tests
          Cfe cfe = new Cfe();
          cfe.Sql("UPDATE Empresa SET EmpresaCertName = 'Empresa Sin Certificado';");
          Assert.Equal("ER", cfe.Run("procesarcfe", "1", "2026-12-01T10:00:00", "1"));
-         Assert.StartsWith("no cumple Formato de la DGI : CFE DE Entrada : <CFE version=\"1.0\">", cfe.Sql("SELECT FEError FROM FEFactura"));
-         Assert.Contains("Empresa Sin Certificado", cfe.Sql("SELECT FEError FROM FEFactura"));
+         Assert.StartsWith("no cumple Formato de la DGI : Error: No se encontro el certificado Empresa Sin Certificado en LocalMachine/My CFE DE Entrada : <CFE version=\"1.0\">", cfe.Sql("SELECT FEError FROM FEFactura"));
+         Assert.Equal("300", cfe.Sql("SELECT length(FEError) FROM FEFactura"));
          Assert.Equal("|1|A", cfe.Sql("SELECT FEXMLFirmadoSinSobre, CAEUtilizadoNro, CAEUtilizadoEstado FROM FEFactura, CAEUtilizado"));
       }
    }

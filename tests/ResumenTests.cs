@@ -19,7 +19,7 @@ namespace CFE.Tests
       {
          XElement data = section.Element(Ns + "RsmnData");
          return string.Join(",", data.Elements().Where(e => e.Name.LocalName.StartsWith("Cant")).Select(e => e.Name.LocalName + "=" + e.Value))
-            + ";" + string.Join(",", data.Elements(Ns + "RngDocsAnulados").Elements().Select(r => string.Join("-", r.Elements().Select(e => e.Value))));
+            + ";" + string.Join(",", data.Elements(Ns + "RngDocsUtil").Elements().Select(r => string.Join("-", r.Elements().Select(e => e.Value))));
       }
 
       [Fact]

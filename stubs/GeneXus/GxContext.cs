@@ -139,6 +139,13 @@ namespace GeneXus.Utils
       {
          return Environment.NewLine;
       }
+
+      /// <summary>At most length characters from the 1-based position start.</summary>
+      public static string Substring( string s , int start , int length )
+      {
+         s = s ?? "";
+         return start > s.Length ? "" : s.Substring(start - 1, Math.Min(length, s.Length - start + 1));
+      }
    }
 
    public static class DateTimeUtil

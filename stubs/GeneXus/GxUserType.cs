@@ -112,9 +112,13 @@ namespace GeneXus.Utils
          return Convert.ToString(v, CultureInfo.InvariantCulture);
       }
 
-      /// <summary>Replaces the content with what the XML holds; elements match members by name, ignoring case.</summary>
+      /// <summary>Replaces the content with what the XML holds; elements match members by name, ignoring case.
+      /// An empty text leaves it empty and gives false; text that is not XML leaves it empty and throws.</summary>
       public bool FromXml( string xml , string name )
       {
+         values.Clear();
+         if ( string.IsNullOrEmpty(xml) )
+            return false;
          XmlDocument doc = new XmlDocument();
          doc.LoadXml(xml);
          Read(doc.DocumentElement);
