@@ -127,7 +127,6 @@ namespace GeneXus.Utils
 
       private void Read( XmlElement e )
       {
-         values.Clear();
          List<Tuple<PropertyInfo, string>> members = Members().ToList();
          foreach ( XmlAttribute a in e.Attributes )
          {
