@@ -25,7 +25,6 @@ namespace GeneXus.Programs {
 		private long A3FECabId ;
 		private string scmdbuf ;
 		private string A210SobreEstado ;
-		private string GXt_char1 ;
 		private string Gx_emsg ;
 		private DateTime AV18fechaHoraActual ;
 		private DateTime A199SobreConsultaFechaHora ;
@@ -80,7 +79,6 @@ namespace GeneXus.Programs {
 		private SdtConsultaCFE AV8ConsultaCFE ;
 		private SdtWS_eFacturaData AV9WS_eFacturaData ;
 		private SdtWS_eFacturaData AV16WS_eFacturaDataResult ;
-		private SdtWS_eFacturaData GXt_SdtWS_eFacturaData2 ;
 		private SdtACKCFE AV11ACKCFE ;
 		private SdtACKCFE_Det AV12ACKCFE_Det ;
 		private SdtACKMotivosRechazoCF AV17MotivosRechazoCF ;
@@ -163,22 +161,16 @@ namespace GeneXus.Programs {
 				AV8ConsultaCFE = new SdtConsultaCFE(context);
 				AV13SobreId = A157SobreId;
 				AV19EmpresaID = A1EmpresaId;
-				GXt_char1 = AV20CertName;
 				// The certificate is looked up per company on every envelope, because consecutive
 				// envelopes can belong to different companies.
-				new prcgetcertname(context ).execute(  AV19EmpresaID, out  GXt_char1) ;
-				AV20CertName = GXt_char1;
-				GXt_char1 = AV21CNCertName;
-				new prcgetparm(context ).execute( "CNCertName", out  GXt_char1) ;
-				AV21CNCertName = GXt_char1;
+				new prcgetcertname(context ).execute(  AV19EmpresaID, out  AV20CertName) ;
+				new prcgetparm(context ).execute( "CNCertName", out  AV21CNCertName) ;
 				AV8ConsultaCFE.gxTpr_Idreceptor = A197SobreIdReceptor;
 				AV8ConsultaCFE.gxTpr_Token = A198SobreConsultaParm;
 				AV9WS_eFacturaData.gxTpr_Xmldata = AV8ConsultaCFE.ToXml(false, true, "ConsultaCFE", "http://cfe.dgi.gub.uy");
 				try
 				{
-					GXt_SdtWS_eFacturaData2 = AV16WS_eFacturaDataResult;
-					new calldgiwebservice(context ).execute(  3,  AV9WS_eFacturaData,  AV20CertName,  AV21CNCertName, out  GXt_SdtWS_eFacturaData2) ;
-					AV16WS_eFacturaDataResult = GXt_SdtWS_eFacturaData2;
+					new calldgiwebservice(context ).execute(  3,  AV9WS_eFacturaData,  AV20CertName,  AV21CNCertName, out  AV16WS_eFacturaDataResult) ;
 					A211SobreConsultaRespuestaDGI = AV16WS_eFacturaDataResult.gxTpr_Xmldata;
 				}
 				catch ( Exception e )
@@ -385,10 +377,8 @@ namespace GeneXus.Programs {
 			AV8ConsultaCFE = new SdtConsultaCFE(context);
 			AV20CertName = "";
 			AV21CNCertName = "";
-			GXt_char1 = "";
 			AV9WS_eFacturaData = new SdtWS_eFacturaData(context);
 			AV16WS_eFacturaDataResult = new SdtWS_eFacturaData(context);
-			GXt_SdtWS_eFacturaData2 = new SdtWS_eFacturaData(context);
 			AV10errormsg = "";
 			AV11ACKCFE = new SdtACKCFE(context);
 			AV12ACKCFE_Det = new SdtACKCFE_Det(context);

@@ -134,22 +134,17 @@ namespace GeneXus.Programs {
 		{
 			AV9tickets = true;
 			AV10facturas = true;
-			GXt_char1 = AV15CertName;
 			// Takes the certificate name for the company before any section is built, so signing
 			// uses the certificate configured for that company.
-			new prcgetcertname(context ).execute(  AV14EmpresaId, out  GXt_char1) ;
-			AV15CertName = GXt_char1;
+			new prcgetcertname(context ).execute(  AV14EmpresaId, out  AV15CertName) ;
 			AV11FechaHoraActual = DateTimeUtil.ServerNow( context, "DEFAULT");
 			AV37SDT_Rpt_ReporteDefType = new SdtSDT_Rpt_ReporteDefType(context);
 			AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Fecharesumen = AV22ResumenPendienteFecha;
-			GXt_char1 = "";
 			// The signing timestamp is the server's current time, not the summary date.
 			new prcfechahoraastring(context ).execute(  AV11FechaHoraActual, out  GXt_char1) ;
 			AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Tmstfirmaenv = GXt_char1;
-			GXt_char1 = "";
 			new prcgetparm(context ).execute(  "REP_VERSION", out  GXt_char1) ;
 			AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Version = GXt_char1;
-			GXt_int2 = 0;
 			new prcgetruc(context ).execute(  AV14EmpresaId, out  GXt_int2) ;
 			AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Rucemisor = GXt_int2;
 			AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Secenvio = AV18ResumenPendienteSecuencia;
@@ -565,40 +560,30 @@ namespace GeneXus.Programs {
 					A2FEFechaAlta = P000C3_A2FEFechaAlta[0];
 					A3FECabId = P000C3_A3FECabId[0];
 					GX_msglist.addItem( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0));
-					GXt_decimal3 = 0;
 					// Each amount is converted using its own document's currency and exchange rate
 					// before it is added, so documents in different currencies can be summed.
 					new prcconvertirtotal(context ).execute(  A36FETOTMntNoGrv,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A37FETOTMntExpoyAsim,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A38FETOTMntImpuestoPerc,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A39FETOTMntIVaenSusp,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A40FETOTMntNetoIvaTasaMin,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin+GXt_decimal3);
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica : " + A34FETOTTpoMoneda + " " + StringUtil.Str( A41FETOTMntNetoIVATasaBasica, 17, 2));
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A41FETOTMntNetoIVATasaBasica,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas+GXt_decimal3);
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica $ : " + StringUtil.Str( AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas, 18, 2));
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A42FETOTMntNetoIVAOtra,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A45FETOTMntIVATasaMin,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin+GXt_decimal3);
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica : " + A34FETOTTpoMoneda + " " + StringUtil.Str( A46FETOTMntIVATasaBasica, 17, 2));
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A46FETOTMntIVATasaBasica,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas+GXt_decimal3);
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica $ : " + StringUtil.Str( AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas, 18, 2));
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A47FETOTMntIVAOtra,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Mntivaotra = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivaotra+GXt_decimal3);
 					AV34SDT_Rpt_Montos.gxTpr_Ivatasamin = A43FETOTIVATasaMin;
@@ -608,10 +593,8 @@ namespace GeneXus.Programs {
 					// example, with amounts 100 and 22 and the rest 0, the total is 122 before
 					// conversion.
 					AV41TotMntTotal = (decimal)(A36FETOTMntNoGrv+A37FETOTMntExpoyAsim+A38FETOTMntImpuestoPerc+A39FETOTMntIVaenSusp+A40FETOTMntNetoIvaTasaMin+A41FETOTMntNetoIVATasaBasica+A42FETOTMntNetoIVAOtra+A45FETOTMntIVATasaMin+A46FETOTMntIVATasaBasica+A47FETOTMntIVAOtra);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  AV41TotMntTotal,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmnttotal = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmnttotal+GXt_decimal3);
-					GXt_decimal3 = 0;
 					new prcconvertirtotal(context ).execute(  A49FETOTMntTotRetenido,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
 					AV34SDT_Rpt_Montos.gxTpr_Totmntretenido = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntretenido+GXt_decimal3);
 					if ( A225FECabSuperaTope )
@@ -656,14 +639,11 @@ namespace GeneXus.Programs {
 			{
 				AV34SDT_Rpt_Montos = new SdtSDT_Rpt_Montos(context);
 				AV34SDT_Rpt_Montos.gxTpr_Fecha = AV22ResumenPendienteFecha;
-				GXt_int4 = 0;
 				new prcgetsucursalprincipal(context ).execute(  AV14EmpresaId, out  GXt_int4) ;
 				AV34SDT_Rpt_Montos.gxTpr_Codsuc = GXt_int4;
 				AV34SDT_Rpt_Montos.gxTpr_Totmnttotal = 0;
-				GXt_decimal3 = 0;
 				new prcgetivatasaminima(context ).execute(  AV22ResumenPendienteFecha, out  GXt_decimal3) ;
 				AV34SDT_Rpt_Montos.gxTpr_Ivatasamin = GXt_decimal3;
-				GXt_decimal3 = 0;
 				new prcgetivatasabasica(context ).execute(  AV22ResumenPendienteFecha, out  GXt_decimal3) ;
 				AV34SDT_Rpt_Montos.gxTpr_Ivatasabas = GXt_decimal3;
 				if ( ( AV8CAETCFE == 101 ) || ( AV8CAETCFE == 102 ) || ( AV8CAETCFE == 103 ) || ( AV8CAETCFE == 111 ) || ( AV8CAETCFE == 112 ) || ( AV8CAETCFE == 113 ) )

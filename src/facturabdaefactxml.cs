@@ -281,11 +281,7 @@ namespace GeneXus.Programs {
             // of date come out in the same layout.
             if ( ! ( DateTime.MinValue == A7FEIDDocFchEmis ) )
             {
-               GXt_char1 = AV20cfe_dgi_gub_uyIdDoc_Fact.gxTpr_Fchemis;
-               // GXt_dtime2 is shared scratch storage, also used for the reference date below. Its
-               // value is set right before each use, so no earlier value carries over.
-               GXt_dtime2 = DateTimeUtil.ResetTime( A7FEIDDocFchEmis ) ;
-               new prcfechaastring(context ).execute( GXt_dtime2, out  GXt_char1) ;
+               new prcfechaastring(context ).execute( DateTimeUtil.ResetTime( A7FEIDDocFchEmis), out  GXt_char1) ;
                AV20cfe_dgi_gub_uyIdDoc_Fact.gxTpr_Fchemis = StringUtil.Trim( GXt_char1);
             }
             if ( ! ( DateTime.MinValue == A9FEIDDocPeriodoDesde ) )
@@ -921,8 +917,7 @@ namespace GeneXus.Programs {
                   // The reference date keeps its DateTime type with the time part cleared. Unlike
                   // the header dates, it is not turned into text here, so any formatting happens
                   // in the output structure.
-                  GXt_dtime2 = DateTimeUtil.ResetTime( A101REFFechaCFEref ) ;
-                  AV27cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = GXt_dtime2;
+                  AV27cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = DateTimeUtil.ResetTime( A101REFFechaCFEref);
                }
                AV17cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Referencia.gxTpr_Referencia.Add(AV27cfe_dgi_gub_uyReferenciaItem, 0);
                pr_default.readNext(11);
@@ -1241,7 +1236,6 @@ namespace GeneXus.Programs {
          A100REFRazonRef = "";
          A101REFFechaCFEref = DateTime.MinValue;
          AV27cfe_dgi_gub_uyReferenciaItem = new Sdtcfe_dgi_gub_uyReferencia(context);
-         GXt_dtime2 = (DateTime)(DateTime.MinValue);
          // The inner arrays are the per-cursor result buffers, in cursor order 0 to 11. getResults
          // writes into them by position (buf[0], buf[1], and so on). Their order must match both
          // the SELECT column list and the matching case in getResults. Each buffer has length 1
@@ -1376,7 +1370,6 @@ namespace GeneXus.Programs {
       private decimal A94MPValorPago ;
       private String scmdbuf ;
       private String GXt_char1 ;
-      private DateTime GXt_dtime2 ;
       private DateTime AV33FEFechaAlta ;
       private DateTime A2FEFechaAlta ;
       private DateTime A7FEIDDocFchEmis ;

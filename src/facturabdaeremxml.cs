@@ -216,15 +216,11 @@ namespace GeneXus.Programs {
             }
             if ( ! (DateTime.MinValue==A7FEIDDocFchEmis) )
             {
-               // The current value is passed only to fill the out argument. It is overwritten by
-               // the formatted result on the next lines.
-               GXt_char1 = AV10cfe_dgi_gub_uyIdDoc_rem.gxTpr_Fchemis;
                // The time part is cleared before formatting, so only the calendar date of the
                // emission reaches the string.
-               GXt_dtime2 = DateTimeUtil.ResetTime(A7FEIDDocFchEmis);
                // The emission date is stored as text produced by prcfechaastring, unlike the
                // reference date further down, which stays a DateTime.
-               new prcfechaastring(context ).execute( GXt_dtime2, out  GXt_char1) ;
+               new prcfechaastring(context ).execute( DateTimeUtil.ResetTime(A7FEIDDocFchEmis), out  GXt_char1) ;
                AV10cfe_dgi_gub_uyIdDoc_rem.gxTpr_Fchemis = GXt_char1;
             }
             if ( ! (0==A8FEIDDocTipoTraslado) )
@@ -491,8 +487,7 @@ namespace GeneXus.Programs {
                {
                   // The time part is cleared, but the value stays a DateTime. It is not converted
                   // to text the way the emission date is.
-                  GXt_dtime2 = DateTimeUtil.ResetTime(A101REFFechaCFEref);
-                  AV17cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = GXt_dtime2;
+                  AV17cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = DateTimeUtil.ResetTime(A101REFFechaCFEref);
                }
                // References are appended in cursor order, which is defined only by the shared
                // document key.
@@ -678,7 +673,6 @@ namespace GeneXus.Programs {
          A100REFRazonRef = "";
          A101REFFechaCFEref = (DateTime)(DateTime.MinValue);
          AV17cfe_dgi_gub_uyReferenciaItem = new Sdtcfe_dgi_gub_uyReferencia(context);
-         GXt_dtime2 = (DateTime)(DateTime.MinValue);
          // The buffer groups are listed in cursor order 0 to 5. Within each group, the position of
          // each array must match the buf index written by getResults for that cursor. Adding or
          // moving a column means changing both places together.
@@ -740,7 +734,6 @@ namespace GeneXus.Programs {
       private decimal A82SUBValSubtotSTI ;
       private String scmdbuf ;
       private String GXt_char1 ;
-      private DateTime GXt_dtime2 ;
       private DateTime AV19FEFechaAlta ;
       private DateTime A2FEFechaAlta ;
       private DateTime A7FEIDDocFchEmis ;

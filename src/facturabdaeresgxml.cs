@@ -225,13 +225,9 @@ namespace GeneXus.Programs {
             // date.
             if ( ! (DateTime.MinValue==A7FEIDDocFchEmis) )
             {
-               GXt_char1 = AV10cfe_dgi_gub_uyIdDoc_Resg.gxTpr_Fchemis;
                // The time part is cleared before formatting so that only the calendar date reaches
                // the string form of the issue date.
-               GXt_dtime2 = DateTimeUtil.ResetTime( A7FEIDDocFchEmis ) ;
-               // The current string is passed in and overwritten through the out parameter, so the
-               // formatting procedure's result replaces it.
-               new prcfechaastring(context ).execute(  GXt_dtime2, out  GXt_char1) ;
+               new prcfechaastring(context ).execute(  DateTimeUtil.ResetTime( A7FEIDDocFchEmis), out  GXt_char1) ;
                AV10cfe_dgi_gub_uyIdDoc_Resg.gxTpr_Fchemis = GXt_char1;
             }
             // A new issuer object is made for each header row, so phones from one row cannot carry
@@ -594,8 +590,7 @@ namespace GeneXus.Programs {
                // date, which is turned into a string.
                if ( ! (DateTime.MinValue==A101REFFechaCFEref) )
                {
-                  GXt_dtime2 = DateTimeUtil.ResetTime( A101REFFechaCFEref ) ;
-                  AV19cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = GXt_dtime2;
+                  AV19cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = DateTimeUtil.ResetTime( A101REFFechaCFEref);
                }
                AV12cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Referencia.gxTpr_Referencia.Add(AV19cfe_dgi_gub_uyReferenciaItem, 0);
                pr_default.readNext(6);
@@ -783,7 +778,6 @@ namespace GeneXus.Programs {
          A100REFRazonRef = "";
          A101REFFechaCFEref = DateTime.MinValue;
          AV19cfe_dgi_gub_uyReferenciaItem = new Sdtcfe_dgi_gub_uyReferencia(context);
-         GXt_dtime2 = (DateTime)(DateTime.MinValue);
          // The buffer groups are listed in cursor order and each order matches getResults, so
          // adding a column means changing both places together.
          pr_default = new DataStoreProvider(context, new facturabdaeresgxml__default(),
@@ -853,7 +847,6 @@ namespace GeneXus.Programs {
       private decimal A82SUBValSubtotSTI ;
       private string scmdbuf ;
       private string GXt_char1 ;
-      private DateTime GXt_dtime2 ;
       private DateTime AV9FEFechaAlta ;
       private DateTime A2FEFechaAlta ;
       private DateTime A7FEIDDocFchEmis ;

@@ -268,11 +268,9 @@ namespace GeneXus.Programs {
 				// output.
 				if ( ! ( (DateTime.MinValue==A7FEIDDocFchEmis) ) )
 				{
-					GXt_char1 = AV10cfe_dgi_gub_uyIdDoc_Tck.gxTpr_Fchemis;
-					GXt_dtime2 = DateTimeUtil.ResetTime(A7FEIDDocFchEmis);
 					// The date passed here has its time cleared, so the text that comes back
 					// depends only on the day.
-					new prcfechaastring(context ).execute( GXt_dtime2, out  GXt_char1) ;
+					new prcfechaastring(context ).execute( DateTimeUtil.ResetTime(A7FEIDDocFchEmis), out  GXt_char1) ;
 					AV10cfe_dgi_gub_uyIdDoc_Tck.gxTpr_Fchemis = GXt_char1;
 				}
 				if ( ! ( (DateTime.MinValue==A9FEIDDocPeriodoDesde) ) )
@@ -900,8 +898,7 @@ namespace GeneXus.Programs {
 							// The reference date is stored as a DateTime with its time cleared,
 							// not as text. A value of 14:30 on a given day becomes 00:00 on the
 							// same day.
-							GXt_dtime2 = DateTimeUtil.ResetTime(A101REFFechaCFEref);
-							AV26cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = GXt_dtime2;
+							AV26cfe_dgi_gub_uyReferenciaItem.gxTpr_Fechacferef = DateTimeUtil.ResetTime(A101REFFechaCFEref);
 						}
 						// Each kept reference goes into the nested Referencia collection of the
 						// document's reference block.
@@ -1228,7 +1225,6 @@ namespace GeneXus.Programs {
 			A100REFRazonRef = "";
 			A101REFFechaCFEref = DateTime.MinValue;
 			AV26cfe_dgi_gub_uyReferenciaItem = new Sdtcfe_dgi_gub_uyReferencia(context);
-			GXt_dtime2 = DateTime.MinValue;
 			// The order of each inner array must match the buf indexes used in getResults and the
 			// column order of its SELECT. For cursor 0, SELECT column n (4 to 50) lands in
 			// buf[2n-5] and its null flag in buf[2n-4]. For example, column 33, FETOTTpoCambio,
@@ -1364,7 +1360,6 @@ namespace GeneXus.Programs {
 		private decimal A94MPValorPago ;
 		private string scmdbuf ;
 		private string GXt_char1 ;
-		private DateTime GXt_dtime2 ;
 		private DateTime AV28FEFechaAlta ;
 		private DateTime A2FEFechaAlta ;
 		private DateTime A7FEIDDocFchEmis ;

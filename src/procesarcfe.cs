@@ -204,9 +204,7 @@ namespace GeneXus.Programs {
             // Keeps only the date part of the current server time. It is used for the range lookup
             // and as the summary date.
             AV23fechaActual = context.localUtil.YMDToD( DateTimeUtil.Year( AV24FechaHoraActual), DateTimeUtil.Month( AV24FechaHoraActual), DateTimeUtil.Day( AV24FechaHoraActual));
-            GXt_int1 = AV20FEEMIRUCEmisor;
-            new GeneXus.Programs.prcgetruc(context ).execute(  AV8empresaId, out  GXt_int1) ;
-            AV20FEEMIRUCEmisor = GXt_int1;
+            new GeneXus.Programs.prcgetruc(context ).execute(  AV8empresaId, out  AV20FEEMIRUCEmisor) ;
             // A zero issuer tax number on the receipt means it was never filled in. In that case
             // it takes the company's number. A non-zero value must equal the company's number
             // exactly.
@@ -238,17 +236,13 @@ namespace GeneXus.Programs {
                   AV36datosOk = true;
                }
             }
-            GXt_boolean2 = AV40error;
             // AV36datosOk is taken from the error flag returned here. The branch below, which
             // builds, numbers and signs, runs only when this check reports no error.
-            new GeneXus.Programs.prcvalidadatos(context ).execute(  AV8empresaId,  AV9FEFechaAlta,  AV10FECabId, out  AV35FEError, out  GXt_boolean2) ;
-            AV40error = GXt_boolean2;
+            new GeneXus.Programs.prcvalidadatos(context ).execute(  AV8empresaId,  AV9FEFechaAlta,  AV10FECabId, out  AV35FEError, out  AV40error) ;
             AV36datosOk = !AV40error;
             if ( AV36datosOk )
             {
-               GXt_char3 = AV37CertName;
-               new GeneXus.Programs.prcgetcertname(context ).execute(  AV8empresaId, out  GXt_char3) ;
-               AV37CertName = GXt_char3;
+               new GeneXus.Programs.prcgetcertname(context ).execute(  AV8empresaId, out  AV37CertName) ;
                // The document type code chooses the XML builder. 101-103 and 201-203 are
                // e-tickets, 111-113 and 211-213 are e-invoices, 181/281 are e-remitos and 182/282
                // are e-resguardos. Any other code runs no builder, and the structure keeps its
@@ -275,15 +269,11 @@ namespace GeneXus.Programs {
                }
                // The version written by the builder is replaced by the CFEVer parameter. That
                // version later goes into the version attribute of both rebuilt CFE roots.
-               GXt_char3 = AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version;
                new GeneXus.Programs.prcgetparm(context ).execute(  "CFEVer", out  GXt_char3) ;
                AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version = GXt_char3;
-               GXt_boolean2 = AV13CAEOK;
                // The authorization range is requested for today's date with the time cleared, not
                // for the receipt's issue date.
-               GXt_dtime4 = DateTimeUtil.ResetTime( AV23fechaActual ) ;
-               new GeneXus.Programs.prcdamecae(context ).execute(  A1EmpresaId,  A4FEIDDocTipoCFE,  GXt_dtime4, out  AV14CAEFA, out  AV15CAEFVD, out  AV16CAEDNro, out  AV17CAEHNro, out  AV18CAENA, out  AV19FEIDDocSerie, out  AV21FEIDDocNro, out  GXt_boolean2) ;
-               AV13CAEOK = GXt_boolean2;
+               new GeneXus.Programs.prcdamecae(context ).execute(  A1EmpresaId,  A4FEIDDocTipoCFE,  DateTimeUtil.ResetTime( AV23fechaActual), out  AV14CAEFA, out  AV15CAEFVD, out  AV16CAEDNro, out  AV17CAEHNro, out  AV18CAENA, out  AV19FEIDDocSerie, out  AV21FEIDDocNro, out  AV13CAEOK) ;
                // The series and number returned are stored on the row even when no range is
                // available. This happens because the assignment comes before the AV13CAEOK test.
                A5FEIDDocSerie = AV19FEIDDocSerie;
@@ -300,7 +290,6 @@ namespace GeneXus.Programs {
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Nro = AV21FEIDDocNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Serie = AV19FEIDDocSerie;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Tipocfe = AV30FEIDDocTipoCFE;
-                     GXt_char3 = "";
                      // The signing timestamp in the XML is the same server time that is saved as
                      // FECabTmstFirma when the document succeeds. The saved column and the signed
                      // content therefore agree.
@@ -309,11 +298,9 @@ namespace GeneXus.Programs {
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Caedata.gxTpr_Cae_id = AV18CAENA;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Caedata.gxTpr_Dnro = AV16CAEDNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Caedata.gxTpr_Hnro = AV17CAEHNro;
-                     GXt_char3 = "";
                      // The range expiry date has its time cleared before it is formatted, so only
                      // the date part reaches Fecvenc.
-                     GXt_dtime4 = DateTimeUtil.ResetTime( AV15CAEFVD ) ;
-                     new GeneXus.Programs.prcfechaastring(context ).execute(  GXt_dtime4, out  GXt_char3) ;
+                     new GeneXus.Programs.prcfechaastring(context ).execute(  DateTimeUtil.ResetTime( AV15CAEFVD), out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Etck.gxTpr_Caedata.gxTpr_Fecvenc = StringUtil.Trim( GXt_char3);
                   }
                   else if ( ( AV30FEIDDocTipoCFE == 111 ) || ( AV30FEIDDocTipoCFE == 112 ) || ( AV30FEIDDocTipoCFE == 113 ) )
@@ -321,15 +308,12 @@ namespace GeneXus.Programs {
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Nro = AV21FEIDDocNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Serie = AV19FEIDDocSerie;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Tipocfe = AV30FEIDDocTipoCFE;
-                     GXt_char3 = "";
                      new GeneXus.Programs.prcfechahoraastring(context ).execute(  AV24FechaHoraActual, out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Tmstfirma = StringUtil.Trim( GXt_char3);
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Caedata.gxTpr_Cae_id = AV18CAENA;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Caedata.gxTpr_Dnro = AV16CAEDNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Caedata.gxTpr_Hnro = AV17CAEHNro;
-                     GXt_char3 = "";
-                     GXt_dtime4 = DateTimeUtil.ResetTime( AV15CAEFVD ) ;
-                     new GeneXus.Programs.prcfechaastring(context ).execute(  GXt_dtime4, out  GXt_char3) ;
+                     new GeneXus.Programs.prcfechaastring(context ).execute(  DateTimeUtil.ResetTime( AV15CAEFVD), out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Efact.gxTpr_Caedata.gxTpr_Fecvenc = StringUtil.Trim( GXt_char3);
                   }
                   else if ( AV30FEIDDocTipoCFE == 181 )
@@ -337,15 +321,12 @@ namespace GeneXus.Programs {
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Nro = AV21FEIDDocNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Serie = AV19FEIDDocSerie;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Tipocfe = AV30FEIDDocTipoCFE;
-                     GXt_char3 = "";
                      new GeneXus.Programs.prcfechahoraastring(context ).execute(  AV24FechaHoraActual, out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Tmstfirma = StringUtil.Trim( GXt_char3);
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Caedata.gxTpr_Cae_id = AV18CAENA;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Caedata.gxTpr_Dnro = AV16CAEDNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Caedata.gxTpr_Hnro = AV17CAEHNro;
-                     GXt_char3 = "";
-                     GXt_dtime4 = DateTimeUtil.ResetTime( AV15CAEFVD ) ;
-                     new GeneXus.Programs.prcfechaastring(context ).execute(  GXt_dtime4, out  GXt_char3) ;
+                     new GeneXus.Programs.prcfechaastring(context ).execute(  DateTimeUtil.ResetTime( AV15CAEFVD), out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Erem.gxTpr_Caedata.gxTpr_Fecvenc = StringUtil.Trim( GXt_char3);
                   }
                   else if ( AV30FEIDDocTipoCFE == 182 )
@@ -353,15 +334,12 @@ namespace GeneXus.Programs {
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Nro = AV21FEIDDocNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Serie = AV19FEIDDocSerie;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Encabezado.gxTpr_Iddoc.gxTpr_Tipocfe = AV30FEIDDocTipoCFE;
-                     GXt_char3 = "";
                      new GeneXus.Programs.prcfechahoraastring(context ).execute(  AV24FechaHoraActual, out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Tmstfirma = StringUtil.Trim( GXt_char3);
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Caedata.gxTpr_Cae_id = AV18CAENA;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Caedata.gxTpr_Dnro = AV16CAEDNro;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Caedata.gxTpr_Hnro = AV17CAEHNro;
-                     GXt_char3 = "";
-                     GXt_dtime4 = DateTimeUtil.ResetTime( AV15CAEFVD ) ;
-                     new GeneXus.Programs.prcfechaastring(context ).execute(  GXt_dtime4, out  GXt_char3) ;
+                     new GeneXus.Programs.prcfechaastring(context ).execute(  DateTimeUtil.ResetTime( AV15CAEFVD), out  GXt_char3) ;
                      AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Eresg.gxTpr_Caedata.gxTpr_Fecvenc = StringUtil.Trim( GXt_char3);
                   }
                   // Serialization produces a root element carrying the namespace. The reader is
@@ -397,12 +375,8 @@ namespace GeneXus.Programs {
                      n108FECAEFA = false;
                      A109FECAEFVD = AV15CAEFVD;
                      n109FECAEFVD = false;
-                     GXt_char3 = AV31archivoDelEsquema;
-                     new GeneXus.Programs.prcgetparm(context ).execute(  "DIRECTORIOESQUEMAS", out  GXt_char3) ;
-                     AV31archivoDelEsquema = GXt_char3;
-                     GXt_char3 = AV33nameSpace;
-                     new GeneXus.Programs.prcgetparm(context ).execute(  "NAMESPACECFE", out  GXt_char3) ;
-                     AV33nameSpace = GXt_char3;
+                     new GeneXus.Programs.prcgetparm(context ).execute(  "DIRECTORIOESQUEMAS", out  AV31archivoDelEsquema) ;
+                     new GeneXus.Programs.prcgetparm(context ).execute(  "NAMESPACECFE", out  AV33nameSpace) ;
                      // The schema file name is appended directly to the DIRECTORIOESQUEMAS
                      // parameter. The parameter must therefore end with a path separator, for
                      // example "C:\esquemas\" gives "C:\esquemas\CFEDGI.xsd".
@@ -417,9 +391,7 @@ namespace GeneXus.Programs {
                      AV48XmlFirmadoSinCFE = AV26xmlreader.ReadRawXML();
                      AV52signature = AV26xmlreader.ReadRawXML();
                      this.AV50XMLAValidar = (string)("<CFE xmlns=\"http://cfe.dgi.gub.uy\" version=\"" + StringUtil.Trim( AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version)+"\">"+AV48XmlFirmadoSinCFE+AV52signature+"</CFE>");
-                     GXt_boolean2 = AV40error;
-                     new GeneXus.Programs.verificarelesquema(context ).execute(  AV31archivoDelEsquema,  AV33nameSpace,  AV50XMLAValidar, out  AV35FEError, out  GXt_boolean2) ;
-                     AV40error = GXt_boolean2;
+                     new GeneXus.Programs.verificarelesquema(context ).execute(  AV31archivoDelEsquema,  AV33nameSpace,  AV50XMLAValidar, out  AV35FEError, out  AV40error) ;
                   }
                   // When signing and validation both succeed, the status becomes "FS". It may then
                   // be replaced by "AE" below, depending on the document kind and the total.
@@ -438,16 +410,12 @@ namespace GeneXus.Programs {
                         // 1100 before conversion. The sum is then converted using the receipt's
                         // currency and exchange rate.
                         AV42totalSinTransformar = A36FETOTMntNoGrv + A37FETOTMntExpoyAsim + A38FETOTMntImpuestoPerc + A39FETOTMntIVaenSusp + A40FETOTMntNetoIvaTasaMin + A41FETOTMntNetoIVATasaBasica + A42FETOTMntNetoIVAOtra;
-                        GXt_decimal5 = AV43total;
-                        new GeneXus.Programs.prcconvertirtotal(context ).execute(  AV42totalSinTransformar,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal5) ;
-                        AV43total = (decimal)(GXt_decimal5);
-                        GXt_boolean2 = AV41supera;
+                        new GeneXus.Programs.prcconvertirtotal(context ).execute(  AV42totalSinTransformar,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  AV43total) ;
                         // Whether the converted total exceeds the threshold is decided by
                         // prcverificaui for the issue date. Below the threshold the receipt
                         // becomes "AE". Above it, the status stays "FS" and FECabSuperaTope is
                         // set.
-                        new GeneXus.Programs.prcverificaui(context ).execute(  A7FEIDDocFchEmis,  AV43total, out  GXt_boolean2) ;
-                        AV41supera = GXt_boolean2;
+                        new GeneXus.Programs.prcverificaui(context ).execute(  A7FEIDDocFchEmis,  AV43total, out  AV41supera) ;
                         if ( ! AV41supera )
                         {
                            A103FECabEstadoFactura = "AE";
@@ -698,7 +666,6 @@ namespace GeneXus.Programs {
          AV14CAEFA = DateTime.MinValue;
          AV15CAEFVD = DateTime.MinValue;
          AV19FEIDDocSerie = "";
-         GXt_dtime4 = (DateTime)(DateTime.MinValue);
          AV38Xml = "";
          AV26xmlreader = new GXXMLReader(context.GetPhysicalPath());
          AV51xmlSinCFE = "";
@@ -743,7 +710,6 @@ namespace GeneXus.Programs {
       private long A14FEEMIRUCEmisor ;
       private long A107FECAENA ;
       private long AV20FEEMIRUCEmisor ;
-      private long GXt_int1 ;
       private long AV18CAENA ;
       private decimal A42FETOTMntNetoIVAOtra ;
       private decimal A41FETOTMntNetoIVATasaBasica ;
@@ -755,7 +721,6 @@ namespace GeneXus.Programs {
       private decimal A35FETOTTpoCambio ;
       private decimal AV42totalSinTransformar ;
       private decimal AV43total ;
-      private decimal GXt_decimal5 ;
       private string AV32FECabEstadoFactura ;
       private string scmdbuf ;
       private string A103FECabEstadoFactura ;
@@ -763,7 +728,6 @@ namespace GeneXus.Programs {
       private DateTime A102FECabTmstFirma ;
       private DateTime AV24FechaHoraActual ;
       private DateTime A2FEFechaAlta ;
-      private DateTime GXt_dtime4 ;
       private DateTime AV9FEFechaAlta ;
       private DateTime A104FECabFechaResumen ;
       private DateTime A108FECAEFA ;
@@ -811,7 +775,6 @@ namespace GeneXus.Programs {
       private bool AV13CAEOK ;
       private bool returnInSub ;
       private bool AV41supera ;
-      private bool GXt_boolean2 ;
       private string A156FEXMLFirmadoSinSobre ;
       private string A209FEXMLFirmadoSinSobreAdenda ;
       private string AV38Xml ;
