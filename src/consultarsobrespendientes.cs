@@ -202,7 +202,7 @@ namespace GeneXus.Programs {
 					// inclusive.
 					while ( AV25GXV1 <= AV11ACKCFE.gxTpr_Ackcfe_det.Count )
 					{
-						AV12ACKCFE_Det = ((SdtACKCFE_Det)AV11ACKCFE.gxTpr_Ackcfe_det.Item(AV25GXV1));
+						AV12ACKCFE_Det = AV11ACKCFE.gxTpr_Ackcfe_det.Item(AV25GXV1);
 						S1270 ();
 						// Stopping here also closes the envelope cursor and goes through cleanup,
 						// which commits whatever was written so far.
@@ -212,7 +212,7 @@ namespace GeneXus.Programs {
 							cleanup();
 							if (true) return;
 						}
-						AV25GXV1 = (int)(AV25GXV1+1);
+						AV25GXV1 = AV25GXV1+1;
 					}
 				}
 				/* Using cursor P000B3 */
@@ -313,7 +313,7 @@ namespace GeneXus.Programs {
 				AV28GXV2 = 1;
 				while ( AV28GXV2 <= AV12ACKCFE_Det.gxTpr_Motivosrechazocf.Count )
 				{
-					AV17MotivosRechazoCF = ((SdtACKMotivosRechazoCF)AV12ACKCFE_Det.gxTpr_Motivosrechazocf.Item(AV28GXV2));
+					AV17MotivosRechazoCF = AV12ACKCFE_Det.gxTpr_Motivosrechazocf.Item(AV28GXV2);
 					A222FERechazoGlosa = AV17MotivosRechazoCF.gxTpr_Glosa;
 					// The explanation text is always stored as non-null, even when it is empty.
 					n222FERechazoGlosa = false;
@@ -335,7 +335,7 @@ namespace GeneXus.Programs {
 						context.Gx_err = 0;
 						Gx_emsg = "";
 					}
-					AV28GXV2 = (int)(AV28GXV2+1);
+					AV28GXV2 = AV28GXV2+1;
 				}
 				pr_default.readNext(4);
 			}
@@ -359,7 +359,7 @@ namespace GeneXus.Programs {
 
 		public override void initialize( )
 		{
-			AV18fechaHoraActual = (DateTime)(DateTime.MinValue);
+			AV18fechaHoraActual = DateTime.MinValue;
 			scmdbuf = "";
 			P000B2_A210SobreEstado = new string[] {""} ;
 			P000B2_A199SobreConsultaFechaHora = new DateTime[] {DateTime.MinValue} ;
@@ -371,7 +371,7 @@ namespace GeneXus.Programs {
 			P000B2_A198SobreConsultaParm = new string[] {""} ;
 			P000B2_A211SobreConsultaRespuestaDGI = new string[] {""} ;
 			A210SobreEstado = "";
-			A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+			A199SobreConsultaFechaHora = DateTime.MinValue;
 			A198SobreConsultaParm = "";
 			A211SobreConsultaRespuestaDGI = "";
 			AV8ConsultaCFE = new SdtConsultaCFE(context);
@@ -382,11 +382,11 @@ namespace GeneXus.Programs {
 			AV10errormsg = "";
 			AV11ACKCFE = new SdtACKCFE(context);
 			AV12ACKCFE_Det = new SdtACKCFE_Det(context);
-			AV15FECabFechaResumen = (DateTime)(DateTime.MinValue);
+			AV15FECabFechaResumen = DateTime.MinValue;
 			P000B4_A212ResumenPendienteFecha = new DateTime[] {DateTime.MinValue} ;
 			P000B4_A1EmpresaId = new long[1] ;
 			P000B4_A213ResumenPendienteGenerar = new bool[] {false} ;
-			A212ResumenPendienteFecha = (DateTime)(DateTime.MinValue);
+			A212ResumenPendienteFecha = DateTime.MinValue;
 			P000B6_A3FECabId = new long[1] ;
 			P000B6_A2FEFechaAlta = new DateTime[] {DateTime.MinValue} ;
 			P000B6_A1EmpresaId = new long[1] ;
@@ -400,9 +400,9 @@ namespace GeneXus.Programs {
 			P000B6_n157SobreId = new bool[] {false} ;
 			P000B6_A104FECabFechaResumen = new DateTime[] {DateTime.MinValue} ;
 			P000B6_n104FECabFechaResumen = new bool[] {false} ;
-			A2FEFechaAlta = (DateTime)(DateTime.MinValue);
+			A2FEFechaAlta = DateTime.MinValue;
 			A5FEIDDocSerie = "";
-			A104FECabFechaResumen = (DateTime)(DateTime.MinValue);
+			A104FECabFechaResumen = DateTime.MinValue;
 			AV17MotivosRechazoCF = new SdtACKMotivosRechazoCF(context);
 			A222FERechazoGlosa = "";
 			A221FERechazoMotivo = "";

@@ -331,10 +331,10 @@ namespace GeneXus.Programs {
 				A144CAEDNro = P000C2_A144CAEDNro[0];
 				// Every used number is counted, voided ones included. State "A" is also counted
 				// separately as voided, so the voided count is always a subset of the used count.
-				AV28RepCantDocsUtil = (long)(AV28RepCantDocsUtil+1);
+				AV28RepCantDocsUtil = AV28RepCantDocsUtil+1;
 				if ( StringUtil.StrCmp(A153CAEUtilizadoEstado, "A") == 0 )
 				{
-					AV27RepCantDocsAnulados = (long)(AV27RepCantDocsAnulados+1);
+					AV27RepCantDocsAnulados = AV27RepCantDocsAnulados+1;
 				}
 				if ( AV25RDUNroDesde == 0 )
 				{
@@ -384,22 +384,22 @@ namespace GeneXus.Programs {
 			{
 				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsanulados = AV27RepCantDocsAnulados;
 				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsutil = AV28RepCantDocsUtil;
-				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsemi = (long)(AV28RepCantDocsUtil-AV27RepCantDocsAnulados);
-				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = (long)(AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil);
+				AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsemi = AV28RepCantDocsUtil-AV27RepCantDocsAnulados;
+				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil;
 			}
 			else if ( AV8CAETCFE == 181 )
 			{
 				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Cantdocsanulados = AV27RepCantDocsAnulados;
 				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Cantdocsutil = AV28RepCantDocsUtil;
-				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Cantdocsemi = (long)(AV28RepCantDocsUtil-AV27RepCantDocsAnulados);
-				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = (long)(AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil);
+				AV31SDT_Rep_Rsmn_DataRem.gxTpr_Rsmndata.gxTpr_Cantdocsemi = AV28RepCantDocsUtil-AV27RepCantDocsAnulados;
+				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil;
 			}
 			else if ( AV8CAETCFE == 182 )
 			{
 				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Cantdocsanulados = AV27RepCantDocsAnulados;
 				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Cantdocsutil = AV28RepCantDocsUtil;
-				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Cantdocsemi = (long)(AV28RepCantDocsUtil-AV27RepCantDocsAnulados);
-				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = (long)(AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil);
+				AV33SDT_Rep_Rsmn_DataResg.gxTpr_Rsmndata.gxTpr_Cantdocsemi = AV28RepCantDocsUtil-AV27RepCantDocsAnulados;
+				AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+AV28RepCantDocsUtil;
 			}
 		}
 
@@ -559,54 +559,54 @@ namespace GeneXus.Programs {
 					n21FEEMICdgDGISucur = P000C3_n21FEEMICdgDGISucur[0];
 					A2FEFechaAlta = P000C3_A2FEFechaAlta[0];
 					A3FECabId = P000C3_A3FECabId[0];
-					GX_msglist.addItem( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0));
+					GX_msglist.addItem( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0));
 					// Each amount is converted using its own document's currency and exchange rate
 					// before it is added, so documents in different currencies can be summed.
 					new prcconvertirtotal(context ).execute(  A36FETOTMntNoGrv,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv = AV34SDT_Rpt_Montos.gxTpr_Totmntnogrv+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A37FETOTMntExpoyAsim,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim = AV34SDT_Rpt_Montos.gxTpr_Totmntexpyasim+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A38FETOTMntImpuestoPerc,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc = AV34SDT_Rpt_Montos.gxTpr_Totmntimpperc+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A39FETOTMntIVaenSusp,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp = AV34SDT_Rpt_Montos.gxTpr_Totmntivaensusp+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A40FETOTMntNetoIvaTasaMin,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin = AV34SDT_Rpt_Montos.gxTpr_Totmntivatasamin+GXt_decimal3;
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica : " + A34FETOTTpoMoneda + " " + StringUtil.Str( A41FETOTMntNetoIVATasaBasica, 17, 2));
 					new prcconvertirtotal(context ).execute(  A41FETOTMntNetoIVATasaBasica,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas = AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas+GXt_decimal3;
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica $ : " + StringUtil.Str( AV34SDT_Rpt_Montos.gxTpr_Totmntivatasabas, 18, 2));
 					new prcconvertirtotal(context ).execute(  A42FETOTMntNetoIVAOtra,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra = AV34SDT_Rpt_Montos.gxTpr_Totmntivaotra+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A45FETOTMntIVATasaMin,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin = AV34SDT_Rpt_Montos.gxTpr_Mntivatasamin+GXt_decimal3;
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica : " + A34FETOTTpoMoneda + " " + StringUtil.Str( A46FETOTMntIVATasaBasica, 17, 2));
 					new prcconvertirtotal(context ).execute(  A46FETOTMntIVATasaBasica,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas = AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas+GXt_decimal3;
 					GX_msglist.addItem( "Total Monto IVA Tasa Basica $ : " + StringUtil.Str( AV34SDT_Rpt_Montos.gxTpr_Mntivatasabas, 18, 2));
 					new prcconvertirtotal(context ).execute(  A47FETOTMntIVAOtra,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Mntivaotra = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Mntivaotra+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Mntivaotra = AV34SDT_Rpt_Montos.gxTpr_Mntivaotra+GXt_decimal3;
 					AV34SDT_Rpt_Montos.gxTpr_Ivatasamin = A43FETOTIVATasaMin;
 					AV34SDT_Rpt_Montos.gxTpr_Ivatasabas = A44FETOTIVATasaBasica;
 					// The total is the sum of the ten amount fields, all in the document's
 					// currency, converted once. The retained amount is not part of it. For
 					// example, with amounts 100 and 22 and the rest 0, the total is 122 before
 					// conversion.
-					AV41TotMntTotal = (decimal)(A36FETOTMntNoGrv+A37FETOTMntExpoyAsim+A38FETOTMntImpuestoPerc+A39FETOTMntIVaenSusp+A40FETOTMntNetoIvaTasaMin+A41FETOTMntNetoIVATasaBasica+A42FETOTMntNetoIVAOtra+A45FETOTMntIVATasaMin+A46FETOTMntIVATasaBasica+A47FETOTMntIVAOtra);
+					AV41TotMntTotal = A36FETOTMntNoGrv+A37FETOTMntExpoyAsim+A38FETOTMntImpuestoPerc+A39FETOTMntIVaenSusp+A40FETOTMntNetoIvaTasaMin+A41FETOTMntNetoIVATasaBasica+A42FETOTMntNetoIVAOtra+A45FETOTMntIVATasaMin+A46FETOTMntIVATasaBasica+A47FETOTMntIVAOtra;
 					new prcconvertirtotal(context ).execute(  AV41TotMntTotal,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmnttotal = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmnttotal+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmnttotal = AV34SDT_Rpt_Montos.gxTpr_Totmnttotal+GXt_decimal3;
 					new prcconvertirtotal(context ).execute(  A49FETOTMntTotRetenido,  A34FETOTTpoMoneda,  A35FETOTTpoCambio, out  GXt_decimal3) ;
-					AV34SDT_Rpt_Montos.gxTpr_Totmntretenido = (decimal)(AV34SDT_Rpt_Montos.gxTpr_Totmntretenido+GXt_decimal3);
+					AV34SDT_Rpt_Montos.gxTpr_Totmntretenido = AV34SDT_Rpt_Montos.gxTpr_Totmntretenido+GXt_decimal3;
 					if ( A225FECabSuperaTope )
 					{
-						AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsmay_topeui = (long)(AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsmay_topeui+1);
+						AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsmay_topeui = AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantdocsmay_topeui+1;
 					}
 					// Codes of 200 and above are counted here, both in their own count and in the
 					// cover total, because S12126 does not run for those types.
 					if ( AV8CAETCFE >= 200 )
 					{
-						AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantcfcemi = (long)(AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantcfcemi+1);
-						AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = (long)(AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+1);
+						AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantcfcemi = AV38SDT_Rpt_Rsmn_DataFacTck.gxTpr_Rsmndata.gxTpr_Cantcfcemi+1;
+						AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes = AV37SDT_Rpt_ReporteDefType.gxTpr_Caratula.gxTpr_Cantcomprobantes+1;
 					}
 					// BRK0C3 records that the inner loop has already advanced the cursor. This
 					// stops the outer loop from reading one more row and skipping it.
@@ -683,7 +683,7 @@ namespace GeneXus.Programs {
 		public override void initialize( )
 		{
 			AV15CertName = "";
-			AV11FechaHoraActual = (DateTime)(DateTime.MinValue);
+			AV11FechaHoraActual = DateTime.MinValue;
 			AV37SDT_Rpt_ReporteDefType = new SdtSDT_Rpt_ReporteDefType(context);
 			GXt_char1 = "";
 			AV38SDT_Rpt_Rsmn_DataFacTck = new SdtSDT_Rpt_Rsmn_DataFacTck(context);
@@ -699,7 +699,7 @@ namespace GeneXus.Programs {
 			P000C2_A143CAESerie = new string[] {""} ;
 			P000C2_A141CAERucE = new long[1] ;
 			P000C2_A144CAEDNro = new int[1] ;
-			A151CAEUtilizadoFecha = (DateTime)(DateTime.MinValue);
+			A151CAEUtilizadoFecha = DateTime.MinValue;
 			A153CAEUtilizadoEstado = "";
 			A143CAESerie = "";
 			AV31SDT_Rep_Rsmn_DataRem = new SdtSDT_Rep_Rsmn_DataRem(context);
@@ -750,10 +750,10 @@ namespace GeneXus.Programs {
 			P000C3_n224FECabAptaResumen = new bool[] {false} ;
 			P000C3_A2FEFechaAlta = new DateTime[] {DateTime.MinValue} ;
 			P000C3_A3FECabId = new long[1] ;
-			A104FECabFechaResumen = (DateTime)(DateTime.MinValue);
+			A104FECabFechaResumen = DateTime.MinValue;
 			A34FETOTTpoMoneda = "";
-			A7FEIDDocFchEmis = (DateTime)(DateTime.MinValue);
-			A2FEFechaAlta = (DateTime)(DateTime.MinValue);
+			A7FEIDDocFchEmis = DateTime.MinValue;
+			A2FEFechaAlta = DateTime.MinValue;
 			AV34SDT_Rpt_Montos = new SdtSDT_Rpt_Montos(context);
 			pr_default = new DataStoreProvider(context, new crearresumenxmldgi__default(),
 				new Object[][] {

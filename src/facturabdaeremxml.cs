@@ -586,9 +586,9 @@ namespace GeneXus.Programs {
          P00112_n32FERECCP = new bool[] {false} ;
          P00112_A50FETOTCantLinDet = new short[1] ;
          P00112_n50FETOTCantLinDet = new bool[] {false} ;
-         A2FEFechaAlta = (DateTime)(DateTime.MinValue);
+         A2FEFechaAlta = DateTime.MinValue;
          A5FEIDDocSerie = "";
-         A7FEIDDocFchEmis = (DateTime)(DateTime.MinValue);
+         A7FEIDDocFchEmis = DateTime.MinValue;
          A15FEEMIRznSoc = "";
          A16FEEMINomComercial = "";
          A17FEEMIGiroEmis = "";
@@ -671,7 +671,7 @@ namespace GeneXus.Programs {
          P00117_n101REFFechaCFEref = new bool[] {false} ;
          A98REFSerie = "";
          A100REFRazonRef = "";
-         A101REFFechaCFEref = (DateTime)(DateTime.MinValue);
+         A101REFFechaCFEref = DateTime.MinValue;
          AV17cfe_dgi_gub_uyReferenciaItem = new Sdtcfe_dgi_gub_uyReferencia(context);
          // The buffer groups are listed in cursor order 0 to 5. Within each group, the position of
          // each array must match the buf index written by getResults for that cursor. Adding or

@@ -351,7 +351,7 @@ namespace GeneXus.Programs {
                   AV26xmlreader.Read();
                   AV26xmlreader.Read();
                   AV51xmlSinCFE = AV26xmlreader.ReadRawXML();
-                  this.AV38Xml = (string)("<CFE version=\"" + StringUtil.Trim( AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version)+"\">"+AV51xmlSinCFE+"</CFE>");
+                  this.AV38Xml = "<CFE version=\"" + StringUtil.Trim( AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version)+"\">"+AV51xmlSinCFE+"</CFE>";
                   // S11207 signs AV38Xml. On failure it sets AV40error and leaves AV28XMLFirmado
                   // empty, and the schema validation below is then skipped.
                   S11207( ) ;
@@ -390,7 +390,7 @@ namespace GeneXus.Programs {
                      AV26xmlreader.Read();
                      AV48XmlFirmadoSinCFE = AV26xmlreader.ReadRawXML();
                      AV52signature = AV26xmlreader.ReadRawXML();
-                     this.AV50XMLAValidar = (string)("<CFE xmlns=\"http://cfe.dgi.gub.uy\" version=\"" + StringUtil.Trim( AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version)+"\">"+AV48XmlFirmadoSinCFE+AV52signature+"</CFE>");
+                     this.AV50XMLAValidar = "<CFE xmlns=\"http://cfe.dgi.gub.uy\" version=\"" + StringUtil.Trim( AV22cfe_dgi_gub_uyCFEDefType.gxTpr_Version)+"\">"+AV48XmlFirmadoSinCFE+AV52signature+"</CFE>";
                      new GeneXus.Programs.verificarelesquema(context ).execute(  AV31archivoDelEsquema,  AV33nameSpace,  AV50XMLAValidar, out  AV35FEError, out  AV40error) ;
                   }
                   // When signing and validation both succeed, the status becomes "FS". It may then
@@ -496,7 +496,7 @@ namespace GeneXus.Programs {
                // The addenda copy wraps the signed XML and the receipt's addenda text. For
                // example, signed "<CFE>…</CFE>" with addenda "X" gives
                // "<CFE_Adenda><CFE>…</CFE><Adenda>X</Adenda></CFE_Adenda>".
-               A209FEXMLFirmadoSinSobreAdenda = (string)("<CFE_Adenda>" + A156FEXMLFirmadoSinSobre+"<Adenda>"+System.Security.SecurityElement.Escape( A179FEAdenda)+"</Adenda></CFE_Adenda>");
+               A209FEXMLFirmadoSinSobreAdenda = "<CFE_Adenda>" + A156FEXMLFirmadoSinSobre+"<Adenda>"+System.Security.SecurityElement.Escape( A179FEAdenda)+"</Adenda></CFE_Adenda>";
                n209FEXMLFirmadoSinSobreAdenda = false;
             }
             else
@@ -652,13 +652,13 @@ namespace GeneXus.Programs {
          A5FEIDDocSerie = "";
          A108FECAEFA = DateTime.MinValue;
          A109FECAEFVD = DateTime.MinValue;
-         A102FECabTmstFirma = (DateTime)(DateTime.MinValue);
+         A102FECabTmstFirma = DateTime.MinValue;
          A34FETOTTpoMoneda = "";
          A7FEIDDocFchEmis = DateTime.MinValue;
          A156FEXMLFirmadoSinSobre = "";
          A179FEAdenda = "";
          A209FEXMLFirmadoSinSobreAdenda = "";
-         AV24FechaHoraActual = (DateTime)(DateTime.MinValue);
+         AV24FechaHoraActual = DateTime.MinValue;
          AV23fechaActual = DateTime.MinValue;
          AV35FEError = "";
          AV37CertName = "";
