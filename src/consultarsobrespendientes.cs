@@ -210,7 +210,7 @@ namespace GeneXus.Programs {
 						{
 							pr_default.close(0);
 							cleanup();
-							if (true) return;
+							return;
 						}
 						AV25GXV1 = AV25GXV1+1;
 					}
@@ -248,7 +248,7 @@ namespace GeneXus.Programs {
 				pr_default.execute(3, new Object[] {A213ResumenPendienteGenerar, A1EmpresaId, A212ResumenPendienteFecha});
 				pr_default.close(3);
 				dsDefault.SmartCacheProvider.SetUpdated("ResumenPendiente");
-				if (true) break;
+				break;
 			}
 			pr_default.close(2);
 		}
@@ -308,7 +308,7 @@ namespace GeneXus.Programs {
 				{
 					pr_default.close(4);
 					returnInSub = true;
-					if (true) return;
+					return;
 				}
 				AV28GXV2 = 1;
 				while ( AV28GXV2 <= AV12ACKCFE_Det.gxTpr_Motivosrechazocf.Count )
