@@ -22,7 +22,7 @@ namespace GeneXus.Programs {
 		{
 			// Standalone use. This creates a fresh context with its data stores loaded, and IsMain
 			// marks this instance as the owner of the connections that cleanup closes.
-			context = new Application.GxContext( );
+			context = new GxContext( );
 			DataStoreUtil.LoadDataStores(context);
 			dsDefault = context.GetDataStore("Default");
 

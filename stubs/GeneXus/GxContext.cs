@@ -64,13 +64,6 @@ namespace GeneXus
    }
 }
 
-namespace GeneXus.Application
-{
-   public class GxContext : GeneXus.GxContext
-   {
-   }
-}
-
 namespace GeneXus.Procedure
 {
    public class GXProcedure

@@ -1,4 +1,5 @@
 // Namespaces of the runtime library that the procedures import but take nothing from.
+namespace GeneXus.Application { internal class Placeholder { } }
 namespace GeneXus.Web { internal class Placeholder { } }
 namespace GeneXus.Http { internal class Placeholder { } }
 namespace GeneXus.Encryption { internal class Placeholder { } }
