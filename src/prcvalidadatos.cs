@@ -47,21 +47,21 @@ namespace GeneXus.Programs {
             new prcgetruc(context ).execute(  AV8EmpresaId, out  AV13Ruc) ;
             if ( ( A14FEEMIRUCEmisor != 0 ) && ( A14FEEMIRUCEmisor != AV13Ruc ) )
             {
-               S111( "RUC Emisor " + A14FEEMIRUCEmisor + " no coincide con el RUC de la empresa " + AV13Ruc) ;
+               Add( "RUC Emisor " + A14FEEMIRUCEmisor + " no coincide con el RUC de la empresa " + AV13Ruc) ;
             }
             if ( ! ( ( ( 101 <= A4FEIDDocTipoCFE ) && ( A4FEIDDocTipoCFE <= 103 ) ) || ( ( 201 <= A4FEIDDocTipoCFE ) && ( A4FEIDDocTipoCFE <= 203 ) ) || ( ( 111 <= A4FEIDDocTipoCFE ) && ( A4FEIDDocTipoCFE <= 113 ) ) || ( ( 211 <= A4FEIDDocTipoCFE ) && ( A4FEIDDocTipoCFE <= 213 ) ) || ( A4FEIDDocTipoCFE == 181 ) || ( A4FEIDDocTipoCFE == 281 ) || ( A4FEIDDocTipoCFE == 182 ) || ( A4FEIDDocTipoCFE == 282 ) ) )
             {
-               S111( "Tipo de CFE " + A4FEIDDocTipoCFE + " no valido") ;
+               Add( "Tipo de CFE " + A4FEIDDocTipoCFE + " no valido") ;
             }
             if ( DateTime.MinValue == A7FEIDDocFchEmis )
             {
-               S111( "Falta la fecha de emision") ;
+               Add( "Falta la fecha de emision") ;
             }
          }
          pr_default.close(0);
       }
 
-      protected void S111( string mensaje )
+      protected void Add( string mensaje )
       {
          AV12Error = true;
          AV11FEError = (String.IsNullOrEmpty(AV11FEError) ? "" : AV11FEError + "; ") + mensaje;
